@@ -39,6 +39,7 @@ namespace EasysocketUni.Tests
             File.WriteAllText(szText, "this is not a product database, only some text that is long enough");
             Environment.SetEnvironmentVariable("ES_PRODUCT_DATABASE", szText);
             Assert.Equal(DB_ERROR, cDB.Initialize());
+            File.Delete(szText);
         }
 
         [Fact]

@@ -13,9 +13,19 @@ namespace EasysocketUni.Tests
     // through ESStaticalDataBase as a caller does.
     internal static class ProductDatabase
     {
+        // This run's databases, removed when the test process ends.
+        private static readonly string m_szFolder = MakeFolder();
+
+        private static string MakeFolder()
+        {
+            string szFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "EasysocketUni-" + Guid.NewGuid().ToString("N"))).FullName;
+            AppDomain.CurrentDomain.ProcessExit += (cSender, cArgs) => { SqliteConnection.ClearAllPools(); Directory.Delete(szFolder, true); };
+            return szFolder;
+        }
+
         public static string Create(string szRows)
         {
-            string szPath = Path.Combine(Path.GetTempPath(), "EasysocketUni-" + Guid.NewGuid().ToString("N") + ".db");
+            string szPath = Path.Combine(m_szFolder, Guid.NewGuid().ToString("N") + ".db");
             using (SqliteConnection cConnection = new SqliteConnection("Data Source=" + szPath))
             using (SqliteCommand cCommand = cConnection.CreateCommand())
             {
