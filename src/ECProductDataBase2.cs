@@ -489,20 +489,17 @@ namespace ESProductDataBase2
                          "@iSpUnitID", iSpUnitID);
         }
 
-        // サンプルコメント一覧と、ユニットに格納された軸数
+        // サンプルコメント一覧(列10にユニットに格納された軸数)と、その軸数
         public int GetAllSpUnitSampleCommentRecord(int iSpUnitID, ref int iSampleAxis, ref System.Data.DataTable cTable)
         {
-            System.Data.DataTable cAxisTable = new System.Data.DataTable();
-
-            int iResult = Query("SELECT SampleAxis FROM SpUnit WHERE ID = @iSpUnitID", ref cAxisTable, "@iSpUnitID", iSpUnitID);
-            if (iResult != (int)EASYSOCKET_RESULT.RST_OK)
+            int iResult = Query("SELECT s.Enable, s.AxisRepeat, s.ConstantID, s.Count, s.OffsetValue, s.DeviceNo, s.AddressBit, s.AxisOffset, s.DeviceName, s.Comment, u.SampleAxis" +
+                                " FROM SpUnitSampleComment s JOIN SpUnit u ON u.ID = s.SpUnitID WHERE (@iSpUnitID = 0 OR s.SpUnitID = @iSpUnitID) ORDER BY s.ID", ref cTable,
+                                "@iSpUnitID", iSpUnitID);
+            if (iResult == (int)EASYSOCKET_RESULT.RST_OK && cTable.Rows.Count > 0)
             {
-                return iResult;
+                iSampleAxis = (int)cTable.Rows[0].ItemArray[10];
             }
-            iSampleAxis = (cAxisTable.Rows.Count == 0 ? 0 : (int)cAxisTable.Rows[0].ItemArray[0]);
-            return Query("SELECT Enable, AxisRepeat, ConstantID, Count, OffsetValue, DeviceNo, AddressBit, AxisOffset, DeviceName, Comment FROM SpUnitSampleComment" +
-                         " WHERE (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID) ORDER BY ID", ref cTable,
-                         "@iSpUnitID", iSpUnitID);
+            return iResult;
         }
 
         // 経路の問い合わせ: 該当なしは RST_NONE_DATA
