@@ -50,6 +50,12 @@ namespace ESProductDataBase2
             " AND (@iConnectIFID = 0 OR n.ConnectIFID = @iConnectIFID)" +
             " AND (@iCpuSeriesID = 0 OR n.CpuSeriesID = @iCpuSeriesID)";
 
+        // コメント定義のレコード列(1件取得と全件取得で共通)
+        private const string IO_COMMENT_SELECT = "SELECT DeviceSymbol, DeviceNumber, Comment, DeviceEnable FROM IOComment";
+        private const string MEMORY_COMMENT_SELECT =
+            "SELECT EndFlag, ConstantID, Count, OffsetValue, InitValue, AddressWord, AddressBit, Length, Comment, Content FROM MemoryComment";
+        private const string SWITCH_COMMENT_SELECT = "SELECT EndFlag, ConstantID, InitValue, SwitchNo, SwitchBitNo, Length, Comment FROM SwitchComment";
+
         // 初期化: プロダクトデータベースを読み取り専用で開けるか確かめる
         public int Initialize()
         {
@@ -438,13 +444,13 @@ namespace ESProductDataBase2
 
         public int GetIOCommentRecord(int iSpUnitID, int iIOCommentID, ref System.Data.DataTable cTable)
         {
-            return Query("SELECT DeviceSymbol, DeviceNumber, Comment, DeviceEnable FROM IOComment WHERE ID = @iID AND (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID)", ref cTable,
+            return Query(IO_COMMENT_SELECT + " WHERE ID = @iID AND (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID)", ref cTable,
                          "@iSpUnitID", iSpUnitID, "@iID", iIOCommentID);
         }
 
         public int GetAllIOCommentRecord(int iSpUnitID, ref System.Data.DataTable cTable)
         {
-            return Query("SELECT DeviceSymbol, DeviceNumber, Comment, DeviceEnable FROM IOComment WHERE (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID) ORDER BY ID", ref cTable,
+            return Query(IO_COMMENT_SELECT + " WHERE (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID) ORDER BY ID", ref cTable,
                          "@iSpUnitID", iSpUnitID);
         }
 
@@ -456,14 +462,14 @@ namespace ESProductDataBase2
 
         public int GetMemoryCommentRecord(int iSpUnitID, int iMemoryCommentID, ref System.Data.DataTable cTable)
         {
-            return Query("SELECT EndFlag, ConstantID, Count, OffsetValue, InitValue, AddressWord, AddressBit, Length, Comment, Content FROM MemoryComment" +
+            return Query(MEMORY_COMMENT_SELECT +
                          " WHERE ID = @iID AND (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID)", ref cTable,
                          "@iSpUnitID", iSpUnitID, "@iID", iMemoryCommentID);
         }
 
         public int GetAllMemoryCommentRecord(int iSpUnitID, ref System.Data.DataTable cTable)
         {
-            return Query("SELECT EndFlag, ConstantID, Count, OffsetValue, InitValue, AddressWord, AddressBit, Length, Comment, Content FROM MemoryComment" +
+            return Query(MEMORY_COMMENT_SELECT +
                          " WHERE (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID) ORDER BY ID", ref cTable,
                          "@iSpUnitID", iSpUnitID);
         }
@@ -476,14 +482,14 @@ namespace ESProductDataBase2
 
         public int GetSwitchCommentRecord(int iSpUnitID, int iSwitchCommentID, ref System.Data.DataTable cTable)
         {
-            return Query("SELECT EndFlag, ConstantID, InitValue, SwitchNo, SwitchBitNo, Length, Comment FROM SwitchComment" +
+            return Query(SWITCH_COMMENT_SELECT +
                          " WHERE ID = @iID AND (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID)", ref cTable,
                          "@iSpUnitID", iSpUnitID, "@iID", iSwitchCommentID);
         }
 
         public int GetAllSwitchCommentRecord(int iSpUnitID, ref System.Data.DataTable cTable)
         {
-            return Query("SELECT EndFlag, ConstantID, InitValue, SwitchNo, SwitchBitNo, Length, Comment FROM SwitchComment" +
+            return Query(SWITCH_COMMENT_SELECT +
                          " WHERE (@iSpUnitID = 0 OR SpUnitID = @iSpUnitID) ORDER BY ID", ref cTable,
                          "@iSpUnitID", iSpUnitID);
         }
