@@ -497,10 +497,11 @@ namespace EasysocketUni
             stDBInstructionRecord[0].szTitle = cTable.Rows[0].ItemArray[4].ToString();
             stDBInstructionRecord[0].szComment = cTable.Rows[0].ItemArray[5].ToString();
             stDBInstructionRecord[0].bPulse = (bool)cTable.Rows[0].ItemArray[6];
-            // Convert.ToByte here has no 0xFF fallback, so a stored code outside 0..255 throws
-            // OverflowException.
-            stDBInstructionRecord[0].uClassCode = Convert.ToByte(cTable.Rows[0].ItemArray[7]);
-            stDBInstructionRecord[0].uInstCode = Convert.ToByte(cTable.Rows[0].ItemArray[8]);
+            // A stored code outside 0..255 gives 0xFF, as in GetInstructionRecordEx.
+            int iClassCode = (int)cTable.Rows[0].ItemArray[7];
+            int iInstCode = (int)cTable.Rows[0].ItemArray[8];
+            stDBInstructionRecord[0].uClassCode = (0 <= iClassCode && iClassCode <= 0xFF) ? Convert.ToByte(iClassCode) : (byte)0xFF;
+            stDBInstructionRecord[0].uInstCode = (0 <= iInstCode && iInstCode <= 0xFF) ? Convert.ToByte(iInstCode) : (byte)0xFF;
 
             return (int)EASYSOCKET_RESULT.RST_OK;
         }

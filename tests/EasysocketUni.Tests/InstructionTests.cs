@@ -112,6 +112,8 @@ INSERT INTO InstructionArgDevice VALUES (2, 1), (2, 2), (3, 3);
             Assert.Equal("Move on the rising edge", stRecord[0].szComment);
             Assert.Equal(new byte[] { 0xFF, 0xFF }, new[] { stRecord[0].uClassCode, stRecord[0].uInstCode });
             Assert.Equal(INVALID, cDB.GetInstructionRecordEx(2, 2, ref stRecord));
+            Assert.Equal(OK, cDB.GetInstructionRecord(2, ref stRecord));
+            Assert.Equal(new byte[] { 0xFF, 0xFF }, new[] { stRecord[0].uClassCode, stRecord[0].uInstCode });
 
             // The type text sets exactly one of the four flags; an unlisted text sets none.
             STESSTDBINSTRUCTIONLISTWITHCIRCUIT[] stCircuit = new STESSTDBINSTRUCTIONLISTWITHCIRCUIT[4];
