@@ -579,6 +579,8 @@ namespace ESProductDataBase2
                 case "INT":
                 case "INTEGER":
                     return typeof(int);
+                case "BIGINT":
+                    return typeof(long);
                 case "BOOLEAN":
                     return typeof(bool);
                 case "DOUBLE":

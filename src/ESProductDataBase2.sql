@@ -1,6 +1,6 @@
 -- プロダクトデータベース スキーマ (ESProductDataBase2.ECProductDataBase2 が読む表と列、行なし)
 -- 作成: sqlite3 ESProductDataBase2.db < ESProductDataBase2.sql
--- 列の宣言型が問い合わせ結果の型になる: INT Int32, BOOLEAN Boolean, DOUBLE Double, FLOAT Single, TEXT String, BLOB byte[]
+-- 列の宣言型が問い合わせ結果の型になる: INT Int32, BIGINT Int64, BOOLEAN Boolean, DOUBLE Double, FLOAT Single, TEXT String, BLOB byte[]
 -- Language 列を持つ表は言語ごとに行を持ち、SetLanguage で選んだ言語の行が返る。
 
 -- 区分定義 Type: 1 CPUシリーズ, 2 構築種別, 3 デバイス種別, 4 メモリ種別, 5 ケーブル種別, 6 ベース種別,
@@ -42,11 +42,11 @@ CREATE TABLE Device (
     DeviceTypeID        INT NOT NULL DEFAULT 0,
     BitWidth            INT NOT NULL DEFAULT 0,
     NumericalScale      INT NOT NULL DEFAULT 0,
-    StartPoint          INT NOT NULL DEFAULT 0,
-    Points              INT NOT NULL DEFAULT 0,
+    StartPoint          BIGINT NOT NULL DEFAULT 0,
+    Points              BIGINT NOT NULL DEFAULT 0,
     ConstStartPoint     DOUBLE NOT NULL DEFAULT 0,
     ConstPoints         DOUBLE NOT NULL DEFAULT 0,
-    MaxPoints           INT NOT NULL DEFAULT 0,
+    MaxPoints           BIGINT NOT NULL DEFAULT 0,
     CommentAddition     BOOLEAN NOT NULL DEFAULT 0,
     IndexAddition       BOOLEAN NOT NULL DEFAULT 0,
     Indirect            BOOLEAN NOT NULL DEFAULT 0,
