@@ -1535,10 +1535,10 @@ namespace EasysocketUni
                 // The flag columns are integers, and only the exact value 1 maps to true. 0, 2 or
                 // -1 all give false. The unboxing cast requires an Int32 column, and a DBNull or
                 // any other boxed type throws InvalidCastException.
-                stDBInstructionList[iIndex].bLD = ((int)cTable.Rows[iIndex].ItemArray[2] == 1 ? true : false);
-                stDBInstructionList[iIndex].bIL = ((int)cTable.Rows[iIndex].ItemArray[3] == 1 ? true : false);
-                stDBInstructionList[iIndex].bSFCStep = ((int)cTable.Rows[iIndex].ItemArray[4] == 1 ? true : false);
-                stDBInstructionList[iIndex].bSFCTran = ((int)cTable.Rows[iIndex].ItemArray[5] == 1 ? true : false);
+                stDBInstructionList[iIndex].bLD = ((int)cTable.Rows[iIndex].ItemArray[2] == 1);
+                stDBInstructionList[iIndex].bIL = ((int)cTable.Rows[iIndex].ItemArray[3] == 1);
+                stDBInstructionList[iIndex].bSFCStep = ((int)cTable.Rows[iIndex].ItemArray[4] == 1);
+                stDBInstructionList[iIndex].bSFCTran = ((int)cTable.Rows[iIndex].ItemArray[5] == 1);
             }
 
             // iResult is always RST_OK on this path, because any other value returned earlier.
@@ -1958,10 +1958,10 @@ namespace EasysocketUni
                 // one of the four flags is true for a row. A value such as "ld" or any unlisted
                 // type leaves all four false. A DBNull column becomes an empty string through
                 // ToString and also leaves all four false.
-                stDBInstructionListWithCircuit[iIndex].bLD = ("LD" == szInstructionType ? true : false);
-                stDBInstructionListWithCircuit[iIndex].bIL = ("IL" == szInstructionType ? true : false);
-                stDBInstructionListWithCircuit[iIndex].bSFCStep = ("SFC_Step" == szInstructionType ? true : false);
-                stDBInstructionListWithCircuit[iIndex].bSFCTran = ("SFC_Tran" == szInstructionType ? true : false);
+                stDBInstructionListWithCircuit[iIndex].bLD = ("LD" == szInstructionType);
+                stDBInstructionListWithCircuit[iIndex].bIL = ("IL" == szInstructionType);
+                stDBInstructionListWithCircuit[iIndex].bSFCStep = ("SFC_Step" == szInstructionType);
+                stDBInstructionListWithCircuit[iIndex].bSFCTran = ("SFC_Tran" == szInstructionType);
                 stDBInstructionListWithCircuit[iIndex].szComment = cTable.Rows[iIndex].ItemArray[9].ToString();
             }
             return iResult;
