@@ -7,7 +7,7 @@ using Microsoft.Data.Sqlite;
 namespace EasysocketUni.Example
 {
     // A caller of EasysocketUni: makes a small product database from the shipped schema, points
-    // ES_PRODUCT_DATABASE at it and asks one question of each job, one line a result.
+    // ES_PRODUCT_DATABASE at it and asks one question of each part of the API, one line a result.
     public static class Program
     {
         private const string ROWS = @"

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EasysocketUni.Tests
 {
-    // Job 3: the CPU catalogue.
+    // The CPU catalogue.
     public class CpuCatalogueTests
     {
         private const int OK = (int)EASYSOCKET_RESULT.RST_OK;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EasysocketUni.Tests
 {
-    // Job 6: the instruction catalogue.
+    // The instruction catalogue.
     public class InstructionTests
     {
         private const int OK = (int)EASYSOCKET_RESULT.RST_OK;

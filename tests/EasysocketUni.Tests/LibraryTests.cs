@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EasysocketUni.Tests
 {
-    // Jobs 1 and 2: library version, opening the product database and choosing the language.
+    // Library version, opening the product database and choosing the language.
     public class LibraryTests
     {
         private const int OK = (int)EASYSOCKET_RESULT.RST_OK;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EasysocketUni.Tests
 {
-    // Job 9: memories, cables, bases and power supplies.
+    // Memories, cables, bases and power supplies.
     public class ModuleTests
     {
         private const int OK = (int)EASYSOCKET_RESULT.RST_OK;

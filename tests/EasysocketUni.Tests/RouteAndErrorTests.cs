@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EasysocketUni.Tests
 {
-    // Jobs 7 and 8: connection routes and error texts.
+    // Connection routes and error texts.
     public class RouteAndErrorTests
     {
         private const int OK = (int)EASYSOCKET_RESULT.RST_OK;

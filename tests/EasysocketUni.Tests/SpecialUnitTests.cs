@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EasysocketUni.Tests
 {
-    // Job 10: special units and their comment definitions.
+    // Special units and their comment definitions.
     public class SpecialUnitTests
     {
         private const int OK = (int)EASYSOCKET_RESULT.RST_OK;
